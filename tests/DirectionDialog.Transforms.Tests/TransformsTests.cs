@@ -42,8 +42,8 @@ namespace DirectionDialog.Transforms.Tests
         [Xunit.Fact]
         public void ButtonConvertsEachWay()
         {
-            _mst.Button button = (_mst.Button)Run(new _mstp.Button { Name = "Stop", Direction = "Stop", Pressed = true });
-            Xunit.Assert.Equal(new object[] { "Stop", "Stop", true }, new object[] { button.Name, button.Direction, button.Pressed });
+            _mst.Button button = (_mst.Button)Run(new _mstp.Button { Name = "Stop", Direction = "None", Pressed = true });
+            Xunit.Assert.Equal(new object[] { "Stop", "None", true }, new object[] { button.Name, button.Direction, button.Pressed });
 
             _mstp.Button back = (_mstp.Button)Run(new _mst.Button { Name = "Right", Direction = "Turn", Pressed = true });
             Xunit.Assert.Equal(new object[] { "Right", "Turn", true }, new object[] { back.Name, back.Direction, back.Pressed });
