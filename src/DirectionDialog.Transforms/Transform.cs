@@ -1,4 +1,3 @@
-using Dss.Transforms.TransformUser;
 using _mst = Microsoft.Robotics.Services.Sample.DirectionDialog;
 using _mstp = Microsoft.Robotics.Services.Sample.DirectionDialog.Proxy;
 
