@@ -37,10 +37,6 @@ namespace Dss.Transforms.TransformUser
                     {
                         _tempButton = (_mst.Button)Microsoft_Robotics_Services_Sample_DirectionDialog_Proxy_Button_TO_Microsoft_Robotics_Services_Sample_DirectionDialog_Button(from.Buttons[ib]);
                     }
-                    else
-                    {
-                        _tempButton = null;
-                    }
                     _buttons.Add(_tempButton);
                 }
                 to.Buttons = _buttons;
